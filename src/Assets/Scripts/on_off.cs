@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class on_off : MonoBehaviour
+{
+	public Sprite on_off_0;
+	public Sprite on_off_1;
+	
+	public virtual void Start ()
+	{
+		var yes = true;
+		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
+			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_0;
+		} else {
+			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_1;
+		}
+	}
+	
+	public virtual void Update ()
+	{
+		var yes = true;
+		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
+			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_0;
+		} else {
+			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_1;
+		}
+	}
+	
+	public virtual void Main ()
+	{
+	}
+	
+}

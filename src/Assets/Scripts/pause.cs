@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class pause : MonoBehaviour
+{
+	public virtual void Start ()
+	{
+	}
+	
+	public virtual void Update ()
+	{
+		if (controller.gameStage == 3) {
+			GetComponent<Renderer>().enabled = true;
+		} else {
+			GetComponent<Renderer>().enabled = false;
+		}
+	}
+	
+	public virtual void Main ()
+	{
+	}
+	
+}
