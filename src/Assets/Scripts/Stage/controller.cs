@@ -431,6 +431,8 @@ public class controller : MonoBehaviour {
 			canGoUp = true;
 			canGoDown = true;
 		}
+		upButton.SetActive(canGoDown);
+		downButton.SetActive(canGoUp);
 	}
 
 	public virtual void gameStage4() {
@@ -496,6 +498,9 @@ public class controller : MonoBehaviour {
 		if (!levelGoingDown && !levelGoingUp && !moving) { // level selector still - buttons can work
 			forwardButton.SetActive (true);
 			upDownButtons ();
+			if (fakeBlockCount == 0) {
+				startFakeGame ();
+			}
 		} else {
 			forwardButton.SetActive (false);
 			upButton.SetActive (false);
@@ -661,6 +666,7 @@ public class controller : MonoBehaviour {
 		if (levelsPos >= levelTarget) {
 			levelsPos = levelTarget * 1f;
 			levelGoingUp = false;
+			targetSet = false;
 			forwardButton.SetActive (true);
 			Debug.Log ("yes" + levelsPos);
 		} else {
@@ -671,6 +677,7 @@ public class controller : MonoBehaviour {
 		if (levelsPos <= levelTarget) {
 			levelsPos = levelTarget * 1f;
 			levelGoingDown = false;
+			targetSet = false;
 			forwardButton.SetActive (true);
 			Debug.Log ("no");
 		} else {
