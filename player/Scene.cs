@@ -39,7 +39,10 @@ public static class Scene
 		Engine.Clear();
 		PlayerPrefs.UseFile(prefsFile);
 		Input.Report(new Vector3(), false, false);
-		Add<Camera>(Make("Main Camera")).transform.position = new Vector3(0, 0, -10);
+		var camera = Add<Camera>(Make("Main Camera"));
+		camera.transform.position = new Vector3(0, 0, -10);
+		camera.orthographicSize = 9; // the game's zoom, which the pause button is placed by once
+
 		var stage = Add<controller>(Make("controller"));
 
 		Add<directions>(Make("leftButton"), d => d.right = false);

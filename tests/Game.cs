@@ -29,6 +29,34 @@ static class Game
 		Run("wait 0.5", "tap 512 384", "wait 1", "tap 512 384", "wait 0.1");
 	}
 
+	// From the selector into a game of the chosen level.
+	public static void ToGame(string prefsFile = null)
+	{
+		ToSelector(prefsFile);
+		Run("tap 1004 15 forwardButton", "wait 2.1");
+	}
+
+	public static GameObject Ball => Engine.Objects.FirstOrDefault(go => go.name == "ball(Clone)");
+
+	// Puts the ball in play at y, z, going down.
+	public static void PlaceBall(float y, float z)
+	{
+		Ball.transform.localPosition = new Vector3(Ball.transform.localPosition.x, y, z);
+		ball.up = -1;
+	}
+
+	// Breaks every block, each with the ball placed where it stands on its own side.
+	public static void ClearLevel()
+	{
+		foreach (var stone in Engine.Objects.Select(go => go.GetComponent<block>()).Where(b => b != null).ToList()) {
+			ball.side = stone.side;
+			Run("wait 0.02");
+			PlaceBall(stone.transform.localPosition.y, stone.transform.localPosition.z);
+			Run("wait 0.04");
+		}
+		Run("wait 0.1");
+	}
+
 	public static bool Active(string name) => Engine.Objects.Any(go => go.name == name && go.activeInHierarchy);
 
 	public static int Count<T>() where T : Component => Engine.Objects.Count(go => go.activeInHierarchy && go.GetComponent<T>() != null);
