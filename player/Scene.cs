@@ -23,8 +23,6 @@ public static class Scene
 		return component;
 	}
 
-	static SpriteRenderer Sprites(GameObject go) => Add<SpriteRenderer>(go);
-
 	static Dictionary<FieldInfo, object> loaded;
 
 	// A new start of the game, as a new run of the program: the scripts' statics as loaded, an empty scene.
@@ -42,7 +40,6 @@ public static class Scene
 		var camera = Add<Camera>(Make("Main Camera"));
 		camera.transform.position = new Vector3(0, 0, -10);
 		camera.orthographicSize = 9; // the game's zoom, which the pause button is placed by once
-
 		var stage = Add<controller>(Make("controller"));
 
 		Add<directions>(Make("leftButton"), d => d.right = false);
@@ -64,7 +61,7 @@ public static class Scene
 		Make("blackout");
 		Make("credit");
 		var modes = Make("modesSwitcher");
-		Sprites(modes);
+		Add<SpriteRenderer>(modes);
 		Add<mode_switch>(modes, m => { m.modes_0 = new Sprite("modes_0"); m.modes_1 = new Sprite("modes_1"); });
 		var fewest = Make("fewestBalls");
 		Add<Text>(fewest);
@@ -73,7 +70,7 @@ public static class Scene
 		for (var i = 1; i <= 3; i++) {
 			var star = Make("starRating" + i, starRating);
 			var number = i;
-			Sprites(star);
+			Add<SpriteRenderer>(star);
 			Add<stars>(star, s => { s.star = number; s.pip = new Sprite("pip"); s.whiteStar = new Sprite("whiteStar"); s.goldStar = new Sprite("goldStar"); });
 		}
 		var endText = Make("endText");
@@ -81,7 +78,7 @@ public static class Scene
 		Add<level_complete>(endText);
 		Add<home_button>(Make("homeButton"));
 		var reset = Make("reset");
-		Sprites(reset);
+		Add<SpriteRenderer>(reset);
 		Add<reset_scores>(reset, r => { r.reset_0 = new Sprite("reset_0"); r.reset_1 = new Sprite("reset_1"); });
 		Add<areyousuretext>(Make("areYouSure"));
 		Add<yes_no>(Make("yesNo"));
@@ -93,7 +90,7 @@ public static class Scene
 		Add<returntomenuui>(Make("returnToTitle"));
 		Add<returntomenuui>(Make("progressWarning"), r => r.warning = true);
 		var sound = Make("soundMenu");
-		Sprites(sound);
+		Add<SpriteRenderer>(sound);
 		Add<sound_menu_pos>(sound);
 		Add<on_off>(sound, o => { o.on_off_0 = new Sprite("on_off_0"); o.on_off_1 = new Sprite("on_off_1"); });
 
@@ -159,14 +156,14 @@ public static class Scene
 		Add<AudioSource>(paddleSound);
 		Add<ball>(ballPrefab, b => { b.ang = 45; b.paddleSound = paddleSound; });
 		front.ballspawn = ballPrefab;
-		foreach (var prefab in new[] { torvaLin, cubeOut, block, fake, ballPrefab }) {
+		var prefabs = new[] { torvaLin, cubeOut, block, fake, ballPrefab };
+		foreach (var prefab in prefabs) {
 			Engine.Hold(prefab);
 		}
-
+		// Each GameObject field of controller gets the object of its name (blockPrefab: block).
 		foreach (var field in typeof(controller).GetFields().Where(f => f.FieldType == typeof(GameObject))) {
 			var name = field.Name.Replace("Prefab", "");
-			var target = new[] { torvaLin, cubeOut, block, fake, playCube }.FirstOrDefault(p => p.name == name) ?? Find(name);
-			field.SetValue(stage, target);
+			field.SetValue(stage, prefabs.FirstOrDefault(p => p.name == name) ?? Find(name));
 		}
 	}
 
