@@ -119,6 +119,9 @@ public class JobTests
 		Assert.False(ball.gaming);
 		Assert.Null(Game.Ball);
 		Assert.Equal(1, controller.ballsUsed);
+		Game.Run("wait 6.1", "tap 120 650", "wait 0.1"); // the ball button, shown after a wait
+		Assert.Equal(2, controller.ballsUsed);
+		Assert.True(ball.gaming);
 	}
 
 	[Theory]
