@@ -30,7 +30,7 @@ public static class Scene
 	{
 		loaded ??= typeof(controller).Assembly.GetTypes()
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-			.Where(f => !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+			.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
 		foreach (var field in loaded) {
 			field.Key.SetValue(null, field.Value);
 		}
