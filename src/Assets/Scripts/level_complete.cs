@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class level_complete : MonoBehaviour
@@ -13,7 +11,7 @@ public class level_complete : MonoBehaviour
 	{
 		text = (Text) GetComponent(typeof(Text));
 		if (controller.lastScore > 1) {
-			text.text = RuntimeServices.op_Addition(controller.lastScore.ToString(), " Balls Used");
+			text.text = controller.lastScore + " Balls Used";
 		} else {
 			text.text = "1 Ball Used";
 		}
@@ -22,7 +20,7 @@ public class level_complete : MonoBehaviour
 	public virtual void Update ()
 	{
 		if (controller.lastScore > 1) {
-			text.text = RuntimeServices.op_Addition(controller.lastScore.ToString(), " Balls Used");
+			text.text = controller.lastScore + " Balls Used";
 		} else {
 			text.text = "1 Ball Used";
 		}
