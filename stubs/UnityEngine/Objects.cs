@@ -78,8 +78,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
 
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
 		internal virtual Component Copy() => (Component)MemberwiseClone();
 	}
 

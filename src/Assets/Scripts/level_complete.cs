@@ -9,7 +9,7 @@ public class level_complete : MonoBehaviour
 	
 	public virtual void Awake ()
 	{
-		text = (Text) GetComponent(typeof(Text));
+		text = GetComponent<Text>();
 		if (controller.lastScore > 1) {
 			text.text = controller.lastScore + " Balls Used";
 		} else {

@@ -21,9 +21,9 @@ public class mode_switch : MonoBehaviour
 		pos = new Vector3( Screen.width - (Screen.width / 4), Screen.height - (Screen.height / 4), 5);
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 		if (controller.rotingOn == yes) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = modes_0;
+			GetComponent<SpriteRenderer>().sprite = modes_0;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = modes_1;
+			GetComponent<SpriteRenderer>().sprite = modes_1;
 		}
 	}
 	

@@ -11,9 +11,9 @@ public class on_off : MonoBehaviour
 	{
 		var yes = true;
 		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_0;
+			GetComponent<SpriteRenderer>().sprite = on_off_0;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_1;
+			GetComponent<SpriteRenderer>().sprite = on_off_1;
 		}
 	}
 	
@@ -21,9 +21,9 @@ public class on_off : MonoBehaviour
 	{
 		var yes = true;
 		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_0;
+			GetComponent<SpriteRenderer>().sprite = on_off_0;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = on_off_1;
+			GetComponent<SpriteRenderer>().sprite = on_off_1;
 		}
 	}
 	

@@ -28,9 +28,9 @@ public class reset_scores : MonoBehaviour
 	public virtual void posSet ()
 	{
 		if (PlayerPrefs.GetInt("aTop1") + PlayerPrefs.GetInt("bTop1") + PlayerPrefs.GetInt("aTop2") + PlayerPrefs.GetInt("bTop2") + PlayerPrefs.GetInt("aTop3") + PlayerPrefs.GetInt("bTop3") + PlayerPrefs.GetInt("aTop4") + PlayerPrefs.GetInt("bTop4") + PlayerPrefs.GetInt("aTop5") + PlayerPrefs.GetInt("bTop5") > 0) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = reset_0;
+			GetComponent<SpriteRenderer>().sprite = reset_0;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = reset_1;
+			GetComponent<SpriteRenderer>().sprite = reset_1;
 		}
 		pos = new Vector3(Screen.width / 2, Screen.height - (Screen.height / 6), 5);
 		transform.position = Camera.main.ScreenToWorldPoint(pos);

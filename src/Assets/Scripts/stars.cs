@@ -38,11 +38,11 @@ public class stars : MonoBehaviour
 		}
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 		if (controller.stars == 0) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = pip;
+			GetComponent<SpriteRenderer>().sprite = pip;
 		} else if (controller.stars == 3) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = whiteStar;
+			GetComponent<SpriteRenderer>().sprite = whiteStar;
 		} else if (controller.stars == 4) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = goldStar;
+			GetComponent<SpriteRenderer>().sprite = goldStar;
 		} else if (controller.stars == 2) {
 			stars2();
 		} else {
@@ -53,18 +53,18 @@ public class stars : MonoBehaviour
 	public virtual void stars1 ()
 	{
 		if (star == 1) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = whiteStar;
+			GetComponent<SpriteRenderer>().sprite = whiteStar;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = pip;
+			GetComponent<SpriteRenderer>().sprite = pip;
 		}
 	}
 	
 	public virtual void stars2 ()
 	{
 		if (star == 1 || star == 2) {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = whiteStar;
+			GetComponent<SpriteRenderer>().sprite = whiteStar;
 		} else {
-			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = pip;
+			GetComponent<SpriteRenderer>().sprite = pip;
 		}
 	}
 	

@@ -9,7 +9,7 @@ public class fewst : MonoBehaviour {
 
 	// Use this for initialization
 	public void Awake () {
-		text = GetComponent(typeof(Text))as Text;
+		text = GetComponent<Text>();
 	}
 
 	// Update is called once per frame
