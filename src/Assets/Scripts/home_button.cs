@@ -30,8 +30,7 @@ public class home_button : MonoBehaviour
 	
 	public virtual void OnMouseUp ()
 	{
-		var yes = true;
-		if (pressed == yes) {
+		if (pressed == true) {
 			pressed = false;
 			controller.gameStage = 9;
 		}

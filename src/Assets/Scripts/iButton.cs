@@ -10,33 +10,28 @@ public class iButton : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		var yes = true;
 		startRote = transform.eulerAngles.y;
 		setPos();
-		if (left == yes) {
-			var scaleX = 2;
+		if (left == true) {
 			var scale = transform.localScale;
-			scale.x = scaleX;
+			scale.x = 2;
 			transform.localScale = scale;
-			var scaleY = 2;
 			var scaleAfter = transform.localScale;
-			scaleAfter.y = scaleY;
+			scaleAfter.y = 2;
 			transform.localScale = scaleAfter;
 		}
 	}
 	
 	public virtual void Update ()
 	{
-		var yes = true;
-		if (left != yes) {
+		if (left != true) {
 			setPos();
 		}
 	}
 	
 	public virtual void OnMouseDown ()
 	{
-		var yes = true;
-		if (left == yes) {
+		if (left == true) {
 			controller.toMenuGame = true;
 		} else {
 			controller.toMenu = true;
@@ -45,8 +40,7 @@ public class iButton : MonoBehaviour
 	
 	public virtual void setPos ()
 	{
-		var yes = true;
-		if (left == yes) {
+		if (left == true) {
 			pos = new Vector3( Screen.width - (Screen.width / 16 * 15), Screen.height - (Screen.height / 8), 5);
 		} else {
 			pos = new Vector3( Screen.width - (Screen.width / 16), Screen.height - (Screen.height / 8), 5);

@@ -17,10 +17,9 @@ public class mode_switch : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var yes = true;
 		pos = new Vector3( Screen.width - (Screen.width / 4), Screen.height - (Screen.height / 4), 5);
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
-		if (controller.rotingOn == yes) {
+		if (controller.rotingOn == true) {
 			GetComponent<SpriteRenderer>().sprite = modes_0;
 		} else {
 			GetComponent<SpriteRenderer>().sprite = modes_1;

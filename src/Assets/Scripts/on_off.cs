@@ -9,8 +9,7 @@ public class on_off : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		var yes = true;
-		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
+		if (controller.soundOn == true || PlayerPrefs.GetInt("audio") == 1) {
 			GetComponent<SpriteRenderer>().sprite = on_off_0;
 		} else {
 			GetComponent<SpriteRenderer>().sprite = on_off_1;
@@ -19,8 +18,7 @@ public class on_off : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var yes = true;
-		if (controller.soundOn == yes || PlayerPrefs.GetInt("audio") == 1) {
+		if (controller.soundOn == true || PlayerPrefs.GetInt("audio") == 1) {
 			GetComponent<SpriteRenderer>().sprite = on_off_0;
 		} else {
 			GetComponent<SpriteRenderer>().sprite = on_off_1;

@@ -19,8 +19,7 @@ public class returntomenuui : MonoBehaviour
 	
 	public virtual void posSet ()
 	{
-		var yes = true;
-		if (warning == yes) {
+		if (warning == true) {
 			pos = new Vector3(Screen.width / 2, Screen.height / 2, 5);
 		} else {
 			pos = new Vector3(Screen.width / 2, Screen.height - (Screen.height / 4), 5);

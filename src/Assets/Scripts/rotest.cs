@@ -13,9 +13,8 @@ public class rotest : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		var newY = transform.localEulerAngles.y + rote;
 		var angles = transform.localEulerAngles;
-		angles.y = newY;
+		angles.y += rote;
 		transform.localEulerAngles = angles;
 	}
 	

@@ -20,11 +20,10 @@ public class torvaLinIdent : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var yes = true;
 		if (Input.GetMouseButtonDown(0)) {
 			closing = true;
 		}
-		if (expanding == yes) {
+		if (expanding == true) {
 			expand();
 		} else {
 			shrink();
@@ -33,17 +32,14 @@ public class torvaLinIdent : MonoBehaviour
 	
 	public virtual void expand ()
 	{
-		var yes = true;
-		if (transform.localScale.x >= 1.7f || closing == yes) {
+		if (transform.localScale.x >= 1.7f || closing == true) {
 			expanding = false;
 		} else {
-			var newX = transform.localScale.x + ((0.4f * UnityEngine.Time.deltaTime));
 			var scaleX = transform.localScale;
-			scaleX.x = newX;
+			scaleX.x += 0.4f * UnityEngine.Time.deltaTime;
 			transform.localScale = scaleX;
-			var newY = transform.localScale.y + ((0.4f * UnityEngine.Time.deltaTime));
 			var scaleY = transform.localScale;
-			scaleY.y = newY;
+			scaleY.y += 0.4f * UnityEngine.Time.deltaTime;
 			transform.localScale = scaleY;
 		}
 	}
@@ -63,23 +59,19 @@ public class torvaLinIdent : MonoBehaviour
 	public virtual void shrinkspeed ()
 	{
 		if (!closing) {
-			var newX = transform.localScale.x - ((0.4f * UnityEngine.Time.deltaTime));
 			var scaleX = transform.localScale;
-			scaleX.x = newX;
+			scaleX.x -= 0.4f * UnityEngine.Time.deltaTime;
 			transform.localScale = scaleX;
-			var newY = transform.localScale.y - ((0.4f * UnityEngine.Time.deltaTime));
 			var scaleY = transform.localScale;
-			scaleY.y = newY;
+			scaleY.y -= 0.4f * UnityEngine.Time.deltaTime;
 			transform.localScale = scaleY;
 			
 		} else {
-			var fastX = transform.localScale.x - ((speed * UnityEngine.Time.deltaTime));
 			var fastScaleX = transform.localScale;
-			fastScaleX.x = fastX;
+			fastScaleX.x -= speed * UnityEngine.Time.deltaTime;
 			transform.localScale = fastScaleX;
-			var fastY = transform.localScale.y - ((speed * UnityEngine.Time.deltaTime));
 			var fastScaleY = transform.localScale;
-			fastScaleY.y = fastY;
+			fastScaleY.y -= speed * UnityEngine.Time.deltaTime;
 			transform.localScale = fastScaleY;
 			speed += 0.5f;
 		}

@@ -9,8 +9,7 @@ public class verticalArrows : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		var yes = true;
-		if (up == yes) {
+		if (up == true) {
 			pos = new Vector3( Screen.width / 21, (Screen.height / 5) * 4, 5);
 		} else {
 			pos = new Vector3( Screen.width / 21, Screen.height / 5, 5);
@@ -20,8 +19,7 @@ public class verticalArrows : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var yes = true;
-		if (up == yes) {
+		if (up == true) {
 			pos = new Vector3( Screen.width / 21, (Screen.height / 5) * 4, 5);
 		} else {
 			pos = new Vector3( Screen.width / 21, Screen.height / 5, 5);
@@ -31,8 +29,7 @@ public class verticalArrows : MonoBehaviour
 	
 	public virtual void OnMouseDown ()
 	{
-		var yes = true;
-		if (up == yes) {
+		if (up == true) {
 			controller.levelGoingDown = true;
 		} else if (!up) {
 			controller.levelGoingUp = true;
