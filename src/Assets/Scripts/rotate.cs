@@ -25,7 +25,7 @@ public class rotate : MonoBehaviour
 		if (!(scaleto > 0.75f)) {
 			goingUp = 0.3f;
 		}
-		scaleto += UnityEngine.Time.deltaTime * goingUp;
+		scaleto += Time.deltaTime * goingUp;
 		transform.localScale = new Vector3(scaleto, scaleto, scaleto);
 	}
 	

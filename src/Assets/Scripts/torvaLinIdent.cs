@@ -36,10 +36,10 @@ public class torvaLinIdent : MonoBehaviour
 			expanding = false;
 		} else {
 			var scaleX = transform.localScale;
-			scaleX.x += 0.4f * UnityEngine.Time.deltaTime;
+			scaleX.x += 0.4f * Time.deltaTime;
 			transform.localScale = scaleX;
 			var scaleY = transform.localScale;
-			scaleY.y += 0.4f * UnityEngine.Time.deltaTime;
+			scaleY.y += 0.4f * Time.deltaTime;
 			transform.localScale = scaleY;
 		}
 	}
@@ -50,7 +50,7 @@ public class torvaLinIdent : MonoBehaviour
 			expanding = true;
 		} else if (!(transform.localScale.x > 0)) {
 			controller.titleOn = true;
-			UnityEngine.Object.Destroy(this.gameObject);
+			Destroy(this.gameObject);
 		} else {
 			shrinkspeed();
 		}
@@ -60,18 +60,18 @@ public class torvaLinIdent : MonoBehaviour
 	{
 		if (!closing) {
 			var scaleX = transform.localScale;
-			scaleX.x -= 0.4f * UnityEngine.Time.deltaTime;
+			scaleX.x -= 0.4f * Time.deltaTime;
 			transform.localScale = scaleX;
 			var scaleY = transform.localScale;
-			scaleY.y -= 0.4f * UnityEngine.Time.deltaTime;
+			scaleY.y -= 0.4f * Time.deltaTime;
 			transform.localScale = scaleY;
 			
 		} else {
 			var fastScaleX = transform.localScale;
-			fastScaleX.x -= speed * UnityEngine.Time.deltaTime;
+			fastScaleX.x -= speed * Time.deltaTime;
 			transform.localScale = fastScaleX;
 			var fastScaleY = transform.localScale;
-			fastScaleY.y -= speed * UnityEngine.Time.deltaTime;
+			fastScaleY.y -= speed * Time.deltaTime;
 			transform.localScale = fastScaleY;
 			speed += 0.5f;
 		}
