@@ -36,8 +36,4 @@ public class home_button : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

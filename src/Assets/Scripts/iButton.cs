@@ -48,8 +48,4 @@ public class iButton : MonoBehaviour
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

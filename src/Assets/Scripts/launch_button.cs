@@ -23,8 +23,4 @@ public class launch_button : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -26,8 +26,4 @@ public class level_complete : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

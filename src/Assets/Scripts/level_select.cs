@@ -58,8 +58,4 @@ public class level_select : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

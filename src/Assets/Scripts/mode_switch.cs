@@ -35,8 +35,4 @@ public class mode_switch : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -25,8 +25,4 @@ public class on_off : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -13,8 +13,4 @@ public class paddlemover : MonoBehaviour
 		FrontPaddle.paddlepos = transform.position.z;
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -17,8 +17,4 @@ public class pause : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

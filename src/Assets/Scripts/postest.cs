@@ -12,8 +12,4 @@ public class postest : MonoBehaviour
 	{
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -36,8 +36,4 @@ public class reset_scores : MonoBehaviour
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -27,8 +27,4 @@ public class returntomenuui : MonoBehaviour
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -29,8 +29,4 @@ public class rotate : MonoBehaviour
 		transform.localScale = new Vector3(scaleto, scaleto, scaleto);
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -22,8 +22,4 @@ public class rotest : MonoBehaviour
 	{
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -33,8 +33,4 @@ public class sound_menu_pos : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -79,8 +79,4 @@ public class stars : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -12,8 +12,4 @@ public class tap_to_launch : MonoBehaviour
 	{
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -77,8 +77,4 @@ public class torvaLinIdent : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -36,8 +36,4 @@ public class verticalArrows : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }

@@ -74,8 +74,4 @@ public class yes_no : MonoBehaviour
 		transform.position = Camera.main.ScreenToWorldPoint(pos);
 	}
 	
-	public virtual void Main ()
-	{
-	}
-	
 }
